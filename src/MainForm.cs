@@ -312,7 +312,6 @@ namespace DownloadDVD
             }
             catch (Exception)
             {
-                infos = null;
             }
             finally
             {
