@@ -8,8 +8,6 @@ namespace DownloadDVD
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             MainForm form = new MainForm();
             if (!form.IsDisposed)
             {
