@@ -51,6 +51,7 @@ namespace DownloadDVD
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (txtFolder.Text.Trim() == string.Empty) { return; }
             this.Download = true;
             this.Close();
         }

@@ -30,6 +30,8 @@ namespace DownloadDVD
         string[] files;
         Thread thread3;
         Thread thread4;
+        AutoResetEvent zip3Done = new AutoResetEvent(false);
+        string unzipError;
 
         public bool Download
         {
@@ -119,7 +121,7 @@ namespace DownloadDVD
                 if (lang == 0) { lblDownloading1.Text = "Zip1: scaricati " + e.BytesReceived + " di " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
                 else{ lblDownloading1.Text = "Zip1: downloaded " + e.BytesReceived + " of " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
 
-                pBarDown1.Value = int.Parse(Math.Truncate(rt).ToString());
+                pBarDown1.Value = tot > 0 ? int.Parse(Math.Truncate(rt).ToString()) : 0;
                 percentageLabel1.Text = pBarDown1.Value.ToString() + "%";
             });
         }
@@ -146,7 +148,7 @@ namespace DownloadDVD
                 if (lang == 0) { lblDownloading2.Text = "Zip2: scaricati " + e.BytesReceived + " di " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
                 else { lblDownloading2.Text = "Zip2: downloaded " + e.BytesReceived + " of " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
 
-                pBarDown2.Value = int.Parse(Math.Truncate(rt).ToString());
+                pBarDown2.Value = tot > 0 ? int.Parse(Math.Truncate(rt).ToString()) : 0;
                 percentageLabel2.Text = pBarDown2.Value.ToString() + "%";
             });
         }
@@ -173,7 +175,7 @@ namespace DownloadDVD
                 if (lang == 0) { lblDownloading3.Text = "Zip3: scaricati " + e.BytesReceived + " di " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
                 else { lblDownloading3.Text = "Zip3: downloaded " + e.BytesReceived + " of " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
 
-                pBarDown3.Value = int.Parse(Math.Truncate(rt).ToString());
+                pBarDown3.Value = tot > 0 ? int.Parse(Math.Truncate(rt).ToString()) : 0;
                 percentageLabel3.Text = pBarDown3.Value.ToString() + "%";
             });
         }
@@ -181,6 +183,7 @@ namespace DownloadDVD
         private void client3_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             Unzippa(files[2], this.localpath, this.unzippedPath);
+            zip3Done.Set();
             this.BeginInvoke((MethodInvoker)delegate()
             {
                 if (lang == 0) { lblDownloading3.Text = "Zip3: download completato"; }
@@ -199,7 +202,7 @@ namespace DownloadDVD
                 if (lang == 0) { lblDownloading4.Text = "Zip4: scaricati " + e.BytesReceived + " di " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
                 else { lblDownloading4.Text = "Zip4: downloaded " + e.BytesReceived + " of " + e.TotalBytesToReceive + " bytes" + " (" + e.TotalBytesToReceive / 1048576 + " MB)"; }
 
-                pBarDown4.Value = int.Parse(Math.Truncate(rt).ToString());
+                pBarDown4.Value = tot > 0 ? int.Parse(Math.Truncate(rt).ToString()) : 0;
                 percentageLabel4.Text = pBarDown4.Value.ToString() + "%";
             });
         }
@@ -207,6 +210,7 @@ namespace DownloadDVD
         private void client4_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             Unzippa(files[3], this.localpath, this.unzippedPath);
+            zip3Done.WaitOne();
             this.BeginInvoke((MethodInvoker)delegate()
             {
                 if (lang == 0) { lblDownloading4.Text = "Zip4: download completato"; }
@@ -214,9 +218,16 @@ namespace DownloadDVD
 
                 string[] infos = GetClientInformation("1");
                 byte[] byteArray = BuildParameters(infos);
-                SendClientInformation(byteArray);
+                try { SendClientInformation(byteArray); }
+                catch (WebException) { }
 
                 ActivateTabDownload(true);
+                if (this.unzipError != null)
+                {
+                    if (lang == 0) { MessageBox.Show("Errore durante l'estrazione di " + this.unzipError, "Errore"); }
+                    else { MessageBox.Show("An error occured while extracting " + this.unzipError, "Error"); }
+                    this.unzipError = null;
+                }
                 DialogResult result = new DialogResult();
                 if (lang == 0)
                 {
@@ -299,7 +310,7 @@ namespace DownloadDVD
         private string[] GetClientInformation(string state)
         {
             WebClient client = new WebClient();
-            software = "START & EASYSOL";
+            string software = "START & EASYSOL";
             string external_ip = string.Empty;
             string domain = string.Empty;
             string[] infos = new string[5];
@@ -315,7 +326,7 @@ namespace DownloadDVD
             }
             finally
             {
-                external_ip = new Regex(@"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}").Matches(external_ip)[0].ToString();
+                external_ip = new Regex(@"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}").Match(external_ip).Value;
 
                 infos[0] = software;
                 infos[1] = versione;
@@ -335,7 +346,8 @@ namespace DownloadDVD
             {
                 string[] infos = GetClientInformation("0");
                 byte[] byteArray = BuildParameters(infos);
-                SendClientInformation(byteArray);
+                try { SendClientInformation(byteArray); }
+                catch (WebException) { }
 
                 uri = new Uri[f.Length];
                 dest = new string[uri.Length];
@@ -653,7 +665,7 @@ namespace DownloadDVD
         private void Unzippa(string file, string path, string destination)
         {
             try { ZipFile.ExtractToDirectory(path + "/" + file, destination); }
-            catch (Exception) { }
+            catch (Exception ex) { this.unzipError = file + ": " + ex.Message; }
         }
 
         private void ActivateTabDownload(bool p)

@@ -74,6 +74,20 @@ namespace DownloadDVD.Tests
             return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
         }
 
+        // Sends each request through the stand-in site, after a pause where its address holds a Slow part, or to a closed port where it holds a Dead one.
+        class Route : IWebProxy
+        {
+            readonly IWebProxy site = WebRequest.DefaultWebProxy;
+            public string[] Slow = { }, Dead = { };
+            public ICredentials Credentials { get; set; }
+            public bool IsBypassed(Uri u) { return false; }
+            public Uri GetProxy(Uri u)
+            {
+                if (Slow.Any(u.AbsoluteUri.Contains)) { Thread.Sleep(2000); }
+                return Dead.Any(u.AbsoluteUri.Contains) ? new Uri("http://127.0.0.1:1") : site.GetProxy(u);
+            }
+        }
+
         // Shows MainForm as Program does, presses Download and answers Form2 and the message boxes.
         static MainForm Download(bool english, int count, List<string> captions)
         {
@@ -133,17 +147,44 @@ namespace DownloadDVD.Tests
             string folder = NewFolder();
             Directory.CreateDirectory(folder);
             int before = LogLines().Length;
-            List<string> captions = Answer(Press("btnOK", folder), Reply(DialogResult.OK), Reply(DialogResult.No));
             string unzipped = Path.Combine(folder, "DVD_SPACStartImpianti2024.1 (SP1)");
+            bool zip3Unzipped = false;
+            Action<Form> checkZip3 = f => { zip3Unzipped = File.Exists(Path.Combine(unzipped, "V2_Zip3.txt")); f.DialogResult = DialogResult.OK; };
+            List<string> captions = Answer(Press("btnOK", folder), checkZip3, Reply(DialogResult.No));
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new Route { Slow = new[] { "Zip3" } };
             using (MainForm form = Download(false, 3, captions))
             {
+                WebRequest.DefaultWebProxy = proxy;
+                Assert.True(zip3Unzipped);
                 Pump(() => Directory.Exists(unzipped) && Directory.GetFiles(unzipped).Length == 5);
                 Assert.Equal(new[] { "Destinazione", "Download terminato", "Scegli" }, captions);
                 Assert.Equal(new[] { "SetupV2.exe", "V2_Zip1.txt", "V2_Zip2.txt", "V2_Zip3.txt", "V2_Zip4.txt" },
                     Directory.GetFiles(unzipped).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
                 Assert.Equal(100, Get<ProgressBar>(form, "pBarDown4").Value);
                 Assert.Equal(new[] { "START & EASYSOL$2024.1$127.0.0.1$$0$", "START & EASYSOL$2024.1$127.0.0.1$$1$" }, LogLines().Skip(before));
+                Get<Button>(form, "btnEN").PerformClick();
+                Assert.Equal("Download Suite Demo", Get<Label>(form, "lblSw").Text);
             }
+        }
+
+        [Fact]
+        public void Download_ReportAndZip4Unreachable_ShowsTheErrorAndGoesOn()
+        {
+            string folder = NewFolder();
+            Directory.CreateDirectory(folder);
+            int before = LogLines().Length;
+            List<string> captions = Answer(Press("btnOK", folder), Reply(DialogResult.OK), Reply(DialogResult.OK), Reply(DialogResult.No));
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new Route { Dead = new[] { "checkip", "support", "Zip4" } };
+            try
+            {
+                using (Download(false, 4, captions)) { }
+                Assert.Equal(new[] { "Destinazione", "Errore", "Download terminato", "Scegli" }, captions);
+                Assert.Equal(4, Directory.GetFiles(Path.Combine(folder, "DVD_SPACStartImpianti2024.1 (SP1)")).Length);
+                Assert.Equal(before, LogLines().Length);
+            }
+            finally { WebRequest.DefaultWebProxy = proxy; }
         }
 
         [Fact]
@@ -152,8 +193,10 @@ namespace DownloadDVD.Tests
             string folder = NewFolder();
             Directory.CreateDirectory(folder);
             int before = LogLines().Length;
-            List<string> captions = Answer(Press("btnCancel", folder));
+            bool confirmedEmpty = true;
+            List<string> captions = Answer(f => { Press("btnOK", " ")(f); confirmedEmpty = ((Form2)f).Download; Press("btnCancel", folder)(f); });
             using (Download(true, 1, captions)) { }
+            Assert.False(confirmedEmpty);
             Assert.Empty(Directory.GetFileSystemEntries(folder));
 
             string missing = NewFolder();
