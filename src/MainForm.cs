@@ -218,8 +218,7 @@ namespace DownloadDVD
 
                 string[] infos = GetClientInformation("1");
                 byte[] byteArray = BuildParameters(infos);
-                try { SendClientInformation(byteArray); }
-                catch (WebException) { }
+                SendClientInformation(byteArray);
 
                 ActivateTabDownload(true);
                 if (this.unzipError != null)
@@ -279,32 +278,36 @@ namespace DownloadDVD
 
         private void SendClientInformation(byte[] byteArray)
         {
-            // Create a request using a URL that can receive a post. 
-            WebRequest request = WebRequest.Create("http://www.bratevio.example/public/includes/php/support?setupCompleted=1");
-            // Set the Method property of the request to POST.
-            request.Credentials = CredentialCache.DefaultCredentials;
-            request.Method = "POST";
-            // Set the ContentType property of the WebRequest.
-            request.ContentLength = byteArray.Length;
-            request.ContentType = "application/x-www-form-urlencoded";  
-            // Get the request stream.
-            Stream dataStream = request.GetRequestStream();
-            // Write the data to the request stream.
-            dataStream.Write(byteArray, 0, byteArray.Length);
-            // Close the Stream object.
-            dataStream.Close();
-            // Get the response.
-            WebResponse response = request.GetResponse();
-            // Get the stream containing content returned by the server.
-            Stream dataStream2 = response.GetResponseStream();
-            // Open the stream using a StreamReader for easy access.
-            StreamReader reader = new StreamReader(dataStream2);
-            // Read the content.
-            reader.ReadToEnd();
-            // Clean up the streams.
-            reader.Close();
-            dataStream2.Close();
-            response.Close();
+            try
+            {
+                // Create a request using a URL that can receive a post. 
+                WebRequest request = WebRequest.Create("http://www.bratevio.example/public/includes/php/support?setupCompleted=1");
+                // Set the Method property of the request to POST.
+                request.Credentials = CredentialCache.DefaultCredentials;
+                request.Method = "POST";
+                // Set the ContentType property of the WebRequest.
+                request.ContentLength = byteArray.Length;
+                request.ContentType = "application/x-www-form-urlencoded";  
+                // Get the request stream.
+                Stream dataStream = request.GetRequestStream();
+                // Write the data to the request stream.
+                dataStream.Write(byteArray, 0, byteArray.Length);
+                // Close the Stream object.
+                dataStream.Close();
+                // Get the response.
+                WebResponse response = request.GetResponse();
+                // Get the stream containing content returned by the server.
+                Stream dataStream2 = response.GetResponseStream();
+                // Open the stream using a StreamReader for easy access.
+                StreamReader reader = new StreamReader(dataStream2);
+                // Read the content.
+                reader.ReadToEnd();
+                // Clean up the streams.
+                reader.Close();
+                dataStream2.Close();
+                response.Close();
+            }
+            catch (WebException) { }
         }
 
         private string[] GetClientInformation(string state)
@@ -346,8 +349,7 @@ namespace DownloadDVD
             {
                 string[] infos = GetClientInformation("0");
                 byte[] byteArray = BuildParameters(infos);
-                try { SendClientInformation(byteArray); }
-                catch (WebException) { }
+                SendClientInformation(byteArray);
 
                 uri = new Uri[f.Length];
                 dest = new string[uri.Length];
